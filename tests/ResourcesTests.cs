@@ -19,18 +19,13 @@ namespace AuctionManager.Tests
             (20, 18, new[] { "image_button_rural" }),
         };
 
-        private static FieldInfo[] PictureFields()
-        {
-            return typeof(Resources).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
-                .Where(field => field.FieldType == typeof(Image)).ToArray();
-        }
-
         [Fact]
         public void CreatingTheControlLoadsEveryPictureAndIconAtItsNamedSize()
         {
             using (var resources = new Resources())
             {
-                var pictures = PictureFields();
+                var pictures = typeof(Resources).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                    .Where(field => field.FieldType == typeof(Image)).ToArray();
                 Assert.Equal(64, pictures.Length);
                 foreach (var field in pictures)
                 {

@@ -8,7 +8,7 @@ namespace AuctionManager
         /// </summary>
         public Resources()
         {
-            bool P_0 = false;    // temporary flag for Dispose
+            bool initialized = false;    // temporary flag for Dispose
             //
             // Required for Windows.Forms Designer support
             //
@@ -105,21 +105,21 @@ namespace AuctionManager
                     //
                     icon_offline = new System.Drawing.Icon(thisExe.GetManifestResourceStream("am_offline.ico"));
                     //
-                    P_0 = true;
+                    initialized = true;
                 }
                 catch (System.Exception)
                 {
                     // A failed picture load is ignored on purpose. Setting the flag here keeps the
                     // control alive, so the application still runs with whatever pictures were
                     // loaded.
-                    P_0 = true;
+                    initialized = true;
                 }
             }
             finally
             {
                 // Disposal happens only when setup itself failed, so an unusable control releases
                 // its handle resources before the exception leaves the constructor.
-                if (P_0 == false) base.Dispose(true);
+                if (initialized == false) base.Dispose(true);
             }
         }
 

@@ -96,7 +96,7 @@ namespace AuctionManager
                     image_part_remove = System.Drawing.Image.FromStream(thisExe.GetManifestResourceStream("part_remove-32x32.png"));
                     image_supplier_remove = System.Drawing.Image.FromStream(thisExe.GetManifestResourceStream("supplier_remove-32x32.png"));
                     //
-                    System.Array.Resize<System.Drawing.Icon>(ref icon_processing, 8);   // number of frames
+                    System.Array.Resize(ref icon_processing, 8);   // number of frames
                     // The frames are named from 1, not 0. With 8 frames, i = 0 reads
                     // "am_processing1.ico" and i = 7 reads "am_processing8.ico". Changing the
                     // frame count needs matching resources for every new number.
@@ -131,7 +131,7 @@ namespace AuctionManager
         {
             if (components != null)
             {
-                { System.IDisposable T_0 = components; if (T_0 != null) T_0.Dispose(); }
+                components.Dispose();
             }
         }
         //

@@ -119,7 +119,7 @@ namespace AuctionManager
             {
                 // Disposal happens only when setup itself failed, so an unusable control releases
                 // its handle resources before the exception leaves the constructor.
-                if (initialized == false) base.Dispose(true);
+                if (!initialized) base.Dispose(true);
             }
         }
 
@@ -149,7 +149,7 @@ namespace AuctionManager
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing == true)
+            if (disposing)
             {
                 try
                 {
